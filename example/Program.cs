@@ -19,19 +19,19 @@ namespace example
             var form = new Form { Text = "示例", Width = 420, Height = 320 };
             var panel = new TableLayoutPanel { ColumnCount = 2, Dock = DockStyle.Fill };
             form.Controls.Add(panel);
-            Func<string, Control, Control> add = (text, control) =>
+            T add<T>(string text, T control) where T : Control
             {
                 panel.Controls.Add(new Label { Text = text, AutoSize = true });
                 panel.Controls.Add(control);
                 return control;
-            };
-            var number = add("数字（1到9位）", new TextBox()) as TextBox;
+            }
+            var number = add("数字（1到9位）", new TextBox());
             number.Leave += (s, e) => IsNumberText.Text(number, "请输入1到9位数字");
-            var six = add("6位数字", new TextBox()) as TextBox;
+            var six = add("6位数字", new TextBox());
             six.Leave += (s, e) => IsNumberText.Text(six, 6, "请输入6位数字");
-            var id = add("身份证号", new TextBox()) as TextBox;
+            var id = add("身份证号", new TextBox());
             id.Leave += (s, e) => IsNumberText.Text(id, 15, 18, "请输入15位或18位数字");
-            var time = add("时间（时:分:秒）", new TextBox()) as TextBox;
+            var time = add("时间（时:分:秒）", new TextBox());
             time.Leave += (s, e) => IsTime.Time(time, "请输入正确的时间，如 23:59:59");
             var expression = add("算式", new TextBox { Text = "(1+2)*3" });
             var result = new Label { AutoSize = true };
